@@ -16,6 +16,7 @@ namespace GTA
         public event EventHandler Tick;
         public event KeyEventHandler KeyDown;
         public int Interval;
+
         public void RaiseTick()
         {
             Tick(this, EventArgs.Empty);
@@ -28,6 +29,7 @@ namespace GTA
         public bool IsShooting;
         public Ped LastDamager;
         public Bone LastDamagedBone;
+
         public bool HasBeenDamagedBy(Ped ped)
         {
             return LastDamager == ped;
@@ -46,6 +48,7 @@ namespace GTA
         public int BoneIndex;
         public Vector3 Offset;
         public bool NoLongerNeeded;
+
         public void AttachTo(Ped ped, int boneIndex, Vector3 offset, Vector3 rotation)
         {
             AttachedTo = ped;
@@ -63,6 +66,7 @@ namespace GTA
     {
         public Ped Character = new Ped();
         public Ped Target;
+
         public bool IsTargetting(Ped ped)
         {
             return Target == ped;
@@ -117,6 +121,7 @@ namespace GTA.Native
     public class OutputArgument
     {
         public object Result;
+
         public T GetResult<T>()
         {
             return (T)Result;
