@@ -10,6 +10,6 @@ class Host
         Game.Player.Character.IsShooting = true;
         Game.Player.Target = ped;
         new Main().RaiseTick();
-        World.Props.ForEach(prop => System.Console.WriteLine(prop.Model + " " + prop.BoneIndex + " " + prop.Offset.X + " " + prop.Offset.Y + " " + prop.Offset.Z));
+        World.Props.ForEach(prop => System.Console.WriteLine(prop.Model + " " + prop.BoneIndex));
     }
 }

@@ -47,6 +47,7 @@ public class Main : Script
                                     break;
                             }
                             leaf.MarkAsNoLongerNeeded();
+                            Function.Call(Hash.CLEAR_PED_LAST_DAMAGE_BONE, pedestres[i]);
                         }
                     }
                 }

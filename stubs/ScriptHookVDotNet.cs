@@ -46,14 +46,12 @@ namespace GTA
         public string Model;
         public Ped AttachedTo;
         public int BoneIndex;
-        public Vector3 Offset;
         public bool NoLongerNeeded;
 
         public void AttachTo(Ped ped, int boneIndex, Vector3 offset, Vector3 rotation)
         {
             AttachedTo = ped;
             BoneIndex = boneIndex;
-            Offset = offset;
         }
 
         public void MarkAsNoLongerNeeded()
@@ -80,7 +78,7 @@ namespace GTA
 
     public static class World
     {
-        public static Ped[] Peds = new Ped[0];
+        public static Ped[] Peds;
         public static List<Prop> Props = new List<Prop>();
 
         public static Ped[] GetNearbyPeds(Ped ped, float radius)
@@ -100,13 +98,8 @@ namespace GTA.Math
 {
     public struct Vector3
     {
-        public float X, Y, Z;
-
         public Vector3(float x, float y, float z)
         {
-            X = x;
-            Y = y;
-            Z = z;
         }
     }
 }
@@ -115,7 +108,8 @@ namespace GTA.Native
 {
     public enum Hash
     {
-        GET_PED_LAST_DAMAGE_BONE
+        GET_PED_LAST_DAMAGE_BONE,
+        CLEAR_PED_LAST_DAMAGE_BONE
     }
 
     public class OutputArgument
@@ -134,6 +128,11 @@ namespace GTA.Native
         {
             bone.Result = ped.LastDamagedBone;
             return (T)(object)true;
+        }
+
+        public static void Call(Hash hash, Ped ped)
+        {
+            ped.LastDamagedBone = 0;
         }
     }
 }

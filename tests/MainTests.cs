@@ -9,7 +9,9 @@ class MainTests
         World.Props.Clear();
         Game.Player.Character.IsShooting = shooting;
         Game.Player.Target = aimed ? ped : null;
-        new Main().RaiseTick();
+        Main main = new Main();
+        main.RaiseTick();
+        main.RaiseTick();
         return World.Props.Count;
     }
 
