@@ -29,8 +29,7 @@ public class Main : Script
                     {
                         OutputArgument c = new OutputArgument();
                         Function.Call<bool>(Hash.GET_PED_LAST_DAMAGE_BONE, pedestres[i], c);
-                        int i2 = c.GetResult<int>();
-                        if (i2 == (int)Bone.SKEL_Head)
+                        if (c.GetResult<int>() == (int)Bone.SKEL_Head)
                         {
                             Prop leaf = World.CreateProp("p_cs_leaf_s", Game.Player.Character.Position, false, false);
                             Random random = new Random();
