@@ -27,9 +27,9 @@ public class Main : Script
                 {
                     if (pedestres[i].HasBeenDamagedBy(Game.Player.Character))
                     {
-                        OutputArgument c = new OutputArgument();
-                        Function.Call<bool>(Hash.GET_PED_LAST_DAMAGE_BONE, pedestres[i], c);
-                        if (c.GetResult<int>() == (int)Bone.SKEL_Head)
+                        OutputArgument lastDamageBone = new OutputArgument();
+                        Function.Call<bool>(Hash.GET_PED_LAST_DAMAGE_BONE, pedestres[i], lastDamageBone);
+                        if (lastDamageBone.GetResult<int>() == (int)Bone.SKEL_Head)
                         {
                             Prop leaf = World.CreateProp("p_cs_leaf_s", Game.Player.Character.Position, false, false);
                             Random random = new Random();
